@@ -309,7 +309,7 @@ namespace KPSettings
         {
             // Only the serial interface has a port to open. For the other interfaces the click
             // does nothing.
-            if ((printer.CommunicationType) == CommunicationTypes.COM)
+            if ((printer.CommunicationType) == MyPrinterCommunicationType.SerialPort)
             {
                 try
                 {
@@ -344,10 +344,13 @@ namespace KPSettings
             try
             {
                 // Drops stale bytes in the serial receive buffer so earlier output is not read as
-                // the reply to the queries below.
-                while (printer.SerialPort.BytesToRead > 0)
+                // the reply to the queries below. The other links have no SerialPort.
+                if ((printer.CommunicationType) == MyPrinterCommunicationType.SerialPort)
                 {
-                    printer.SerialPort.ReadByte();
+                    while (printer.SerialPort.BytesToRead > 0)
+                    {
+                        printer.SerialPort.ReadByte();
+                    }
                 }
                 tbManifacturer.Text = "";
                 tbPrinterModel.Text = "";

@@ -427,7 +427,7 @@ namespace Normevio
 
             for (int i = 0; i < temp.Count; i = i + 8)
             {
-                Console.WriteLine( "0x" + BitConverter.ToString(temp.ToArray (), i, 8).Replace("-", ", 0x") + "," );
+                Console.WriteLine( "0x" + BitConverter.ToString(temp.ToArray (), i, Math.Min(8, temp.Count - i)).Replace("-", ", 0x") + "," );
             }
             Send(temp.ToArray());
             
