@@ -28,16 +28,18 @@ namespace KPSettings
                     line += "Затворен порт";
                     break;
                 case LogEventType.Write:
-                    line += "Изпратено";
+                    line += "Изпратено:";
                     break;
                 case LogEventType.Read:
-                    line += "Получено";
+                    line += "Получено:";
                     break;
             }
             if (data != null)
             {
-                // 16 bytes a row, in hex and as text; long rows make the Mono text box very slow.
+                // 16 bytes a row, in hex and as text: the Mono text box slows down badly on long
+                // lines. The rows after the first are indented under it.
                 Encoding encoding = Encoding.GetEncoding(code_page);
+                line = line.PadRight(24);
                 for (int start = 0; start < data.Length; start += 16)
                 {
                     int count = Math.Min(16, data.Length - start);
@@ -50,7 +52,11 @@ namespace KPSettings
                             text[i] = '.';
                         }
                     }
-                    line += Environment.NewLine + "    " + BitConverter.ToString(data, start, count).Replace("-", " ").PadRight(47) + " | " + text;
+                    if (start > 0)
+                    {
+                        line += Environment.NewLine + new string(' ', 24);
+                    }
+                    line += BitConverter.ToString(data, start, count).Replace("-", " ").PadRight(47) + " | " + text;
                 }
             }
             tbLog.AppendText(line + Environment.NewLine);
