@@ -108,6 +108,8 @@ namespace KPSettings.Tests
                     Assert.Equal(i == 3 ? "POS58" : null, Get<MyPOSPrinter>(form, "printer").PrinterName);
                 }
 
+                Get<ComboBox>(form, "cbBaud").SelectedItem = "19200";
+                Assert.Equal(19200, Get<MyPOSPrinter>(form, "printer").SerialPort.BaudRate);
                 Click(form, "btnOpenPort");
                 Assert.True(Get<MyPOSPrinter>(form, "printer").SerialPort.IsOpen);
                 Assert.Equal("Затвори", Get<Button>(form, "btnOpenPort").Text);
