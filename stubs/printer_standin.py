@@ -64,6 +64,11 @@ def serve_tty(master):
         tail = receive("tty", data, tail, lambda answer: os.write(master, answer))
 
 
+signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+server = socket.socket()
+server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+server.bind(("127.0.0.1", args.port))
+server.listen()
 master, slave = os.openpty()
 tty.setraw(master)
 tty.setraw(slave)
@@ -72,11 +77,6 @@ if os.path.islink(args.tty):
 os.symlink(os.ttyname(slave), args.tty)
 threading.Thread(target=serve_tty, args=(master,), daemon=True).start()
 
-signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
-server = socket.socket()
-server.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-server.bind(("127.0.0.1", args.port))
-server.listen()
 print(f"printer stand-in: 127.0.0.1:{args.port}, {args.tty}, capture {args.capture}", flush=True)
 try:
     while True:
