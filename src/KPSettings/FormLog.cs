@@ -6,7 +6,7 @@ using Normevio;
 namespace KPSettings
 {
     /// <summary>
-    /// Shows the traffic of every printer object, one line per MyPrinter.PortLog event.
+    /// Shows the traffic of every printer object, one entry per MyPrinter.PortLog event.
     /// </summary>
     public partial class FormLog : Form
     {

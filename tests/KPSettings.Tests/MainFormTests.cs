@@ -62,12 +62,6 @@ namespace KPSettings.Tests
             return path;
         }
 
-        static void AssertSent(PrinterListener listener, params byte[][] parts)
-        {
-            byte[] expected = NormevioTests.Join(parts);
-            Assert.Equal(expected, listener.WaitFor(expected.Length));
-        }
-
         [Fact]
         public void Start_FillsTheListsAndRestoresTheSavedSettings()
         {
@@ -149,12 +143,12 @@ namespace KPSettings.Tests
                 RichTextBox text = Get<RichTextBox>(form, "rtbPrintText");
                 byte[] cyrillic = Encoding.GetEncoding(1251).GetBytes(text.Text);
                 Click(form, "butPrint");
-                AssertSent(listener, cyrillic);
+                listener.AssertReceived(cyrillic);
 
                 listener.Clear();
                 text.Text = "1B-40 0x0A";
                 Click(form, "butSendAsHex");
-                AssertSent(listener, new byte[] { 0x1B, 0x40, 0x0A });
+                listener.AssertReceived(new byte[] { 0x1B, 0x40, 0x0A });
             }
         }
 
@@ -165,7 +159,7 @@ namespace KPSettings.Tests
             using (PrinterListener listener = UseLan(form))
             {
                 Click(form, "butLineFeed", "butCutGS", "butCutESC", "butCashDrawer");
-                AssertSent(listener, new byte[] { 0x0A, 0x1D, 0x56, 0, 0x0A, 0x1B, 0x69, 0x0D, 0x1B, 0x70, 0, 0x0D, 0x0D });
+                listener.AssertReceived(new byte[] { 0x0A, 0x1D, 0x56, 0, 0x0A, 0x1B, 0x69, 0x0D, 0x1B, 0x70, 0, 0x0D, 0x0D });
             }
         }
 
@@ -180,7 +174,7 @@ namespace KPSettings.Tests
                 Assert.Equal(1, Get<ComboBox>(form, "cbCodePage").SelectedIndex);
                 Get<RichTextBox>(form, "rtbPrintText").Text = "Я";
                 Click(form, "butPrint");
-                AssertSent(listener, new byte[] { 0x1B, 0x74, 17, 0x1C, 0x2E, 0x9F });
+                listener.AssertReceived(new byte[] { 0x1B, 0x74, 17, 0x1C, 0x2E, 0x9F });
             }
         }
 
@@ -196,7 +190,7 @@ namespace KPSettings.Tests
                 Get<RadioButton>(form, "rbDHCPon").Checked = true;
                 Assert.False(Get<TextBox>(form, "tbNewIP").Enabled);
                 Click(form, "butSetNewIP");
-                AssertSent(listener,
+                listener.AssertReceived(
                     new byte[] { 0x1F, 0x1B, 0x1F, 0x10, 0x13, 0x14, 0x15, 0x19, 0x18, 0x17, 0x11 },
                     new byte[] { 0x1F, 0x1B, 0x1F, 0x91, 0x00, 0x49, 0x50, 10, 1, 2, 3 },
                     new byte[] { 0x1F, 0x1B, 0x1F, 0x53, 0x5A, 0x4A, 0x42, 0x5A, 0x46, 0x30, 0x11, 0x02, 10, 1, 2, 1 },
@@ -214,7 +208,7 @@ namespace KPSettings.Tests
                 Get<CheckBox>(form, "cbDoubleWide").Checked = true;
                 Get<CheckBox>(form, "cbFontB").Checked = true;
                 Click(form, "butSetPrintOptions", "butSetUnderline", "butSetBold");
-                AssertSent(listener, new byte[] { 0x1B, 0x21, 0xA1, 0x1B, 0x2D, 1, 0x1B, 0x45, 0 });
+                listener.AssertReceived(new byte[] { 0x1B, 0x21, 0xA1, 0x1B, 0x2D, 1, 0x1B, 0x45, 0 });
             }
         }
 
@@ -230,7 +224,7 @@ namespace KPSettings.Tests
                 Get<ComboBox>(form, "cbBcType").SelectedItem = BarcodeType.EAN8;
                 Get<TextBox>(form, "tbBc").Text = "1234567";
                 Click(form, "butSetBc", "butPrintBarcode");
-                AssertSent(listener, new byte[] { 0x1D, 0x77, 3, 0x1D, 0x68, 100, 0x1D, 0x48, 1, 0x1D, 0x6B, 68 },
+                listener.AssertReceived(new byte[] { 0x1D, 0x77, 3, 0x1D, 0x68, 100, 0x1D, 0x48, 1, 0x1D, 0x6B, 68 },
                     Encoding.ASCII.GetBytes("1234567"), new byte[] { 0 });
             }
         }
@@ -256,7 +250,7 @@ namespace KPSettings.Tests
                 }
 
                 Click(form, "butSetLogo", "butPrintLogo", "butSetLogoNV", "butPrintLogoNV", "butPrintGraphics", "butPrintGraphicsGS");
-                AssertSent(listener, new byte[] { 0x1D, 0x2A, 2, 3 }, KnownImage.Columns(), new byte[] { 0x1D, 0x2F, 0x30 },
+                listener.AssertReceived(new byte[] { 0x1D, 0x2A, 2, 3 }, KnownImage.Columns(), new byte[] { 0x1D, 0x2F, 0x30 },
                     new byte[] { 0x1C, 0x71, 1, 2, 0, 3, 0 }, KnownImage.Columns(), new byte[] { 0x1C, 0x70, 1, 0x30 },
                     new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 0 },
                     new byte[] { 0x1D, 0x76, 0x30, 0, 2, 0, 24, 0 }, KnownImage.Raster());
@@ -273,7 +267,7 @@ namespace KPSettings.Tests
                 Click(form, "butPrintLogoNV");
                 Get<RadioButton>(form, "rbGprinter").Checked = true;
                 Click(form, "butPrintLogoNV");
-                AssertSent(listener, new byte[] { 0x1C, 0x70, 1, 0, 0x1C, 0x70, 1, 0x30 });
+                listener.AssertReceived(new byte[] { 0x1C, 0x70, 1, 0, 0x1C, 0x70, 1, 0x30 });
             }
         }
 

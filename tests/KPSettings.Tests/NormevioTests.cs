@@ -21,11 +21,6 @@ namespace KPSettings.Tests
             return printer;
         }
 
-        internal static byte[] Join(params byte[][] parts)
-        {
-            return parts.SelectMany(part => part).ToArray();
-        }
-
         static string Message(MyPrinterError error)
         {
             return new MyPrinterException(error).Message;
@@ -48,9 +43,8 @@ namespace KPSettings.Tests
                 printer.PrintAndFeed(5);
                 printer.Print();
 
-                byte[] expected = Join(Encoding.ASCII.GetBytes("ab\n    ab\n        ab\nc\nd\re\nf\n"),
+                listener.AssertReceived(Encoding.ASCII.GetBytes("ab\n    ab\n        ab\nc\nd\re\nf\n"),
                     new byte[] { 0x1B, 0x4A, 5, 0x1B, 0x4A, 0 });
-                Assert.Equal(expected, listener.WaitFor(expected.Length));
             }
         }
 
@@ -94,8 +88,7 @@ namespace KPSettings.Tests
                 printer.IsGPrinter = true;
                 printer.SetCodepage1251();
 
-                byte[] expected = { 0x1B, 0x74, 0x11, 0x9F, 0x1C, 0x2E, 0x1B, 0x74, 0x17, 0xDF, 0x1F, 0x1B, 0x1F, 0xFF, 0x17, 0x0D };
-                Assert.Equal(expected, listener.WaitFor(expected.Length));
+                listener.AssertReceived(new byte[] { 0x1B, 0x74, 0x11, 0x9F, 0x1C, 0x2E, 0x1B, 0x74, 0x17, 0xDF, 0x1F, 0x1B, 0x1F, 0xFF, 0x17, 0x0D });
             }
         }
 
@@ -171,11 +164,10 @@ namespace KPSettings.Tests
                 printer.SetImageInMemory(image);
                 printer.SetImageInNvMemory(image, 1);
 
-                byte[] expected = Join(new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 0 },
+                listener.AssertReceived(new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 0 },
                     new byte[] { 0x1D, 0x76, 0x30, 0, 2, 0, 24, 0 }, KnownImage.Raster(),
                     new byte[] { 0x1D, 0x2A, 2, 3 }, KnownImage.Columns(),
                     new byte[] { 0x1C, 0x71, 1, 2, 0, 3, 0 }, KnownImage.Columns());
-                Assert.Equal(expected, listener.WaitFor(expected.Length));
 
                 // 2508 bytes, not a multiple of 8; a transparent image prints no dot.
                 listener.Clear();
@@ -196,8 +188,7 @@ namespace KPSettings.Tests
                 printer.SetPrintSettings(true, false, false, true, false);
                 printer.SetPrintSettings(false, true, true, false, true);
 
-                byte[] expected = { 0x1B, 0x21, 0x88, 0x1B, 0x21, 0x31 };
-                Assert.Equal(expected, listener.WaitFor(expected.Length));
+                listener.AssertReceived(new byte[] { 0x1B, 0x21, 0x88, 0x1B, 0x21, 0x31 });
             }
         }
 
@@ -230,9 +221,8 @@ namespace KPSettings.Tests
                 printer.SetBarcodeHeight(1);
                 printer.PrintBarcode(BarcodeType.EAN8, "1234567");
                 printer.PrintBarcode(BarcodeType.EAN13, "1234567890128");
-                byte[] expected = Join(new byte[] { 0x1B, 0x74, 255, 0x1D, 0x77, 7, 0x1D, 0x68, 1, 0x1D, 0x6B, 68 },
+                listener.AssertReceived(new byte[] { 0x1B, 0x74, 255, 0x1D, 0x77, 7, 0x1D, 0x68, 1, 0x1D, 0x6B, 68 },
                     Encoding.ASCII.GetBytes("1234567"), new byte[] { 0, 0x1D, 0x6B, 67 }, Encoding.ASCII.GetBytes("1234567890128"), new byte[] { 0 });
-                Assert.Equal(expected, listener.WaitFor(expected.Length));
             }
         }
 
@@ -305,8 +295,7 @@ namespace KPSettings.Tests
                         direct.PrintLine("Direct");
                     }
                 });
-                byte[] expected = Encoding.ASCII.GetBytes("LPT\n\x1DIBDirect\n");
-                Assert.Equal(expected, listener.WaitFor(expected.Length));
+                listener.AssertReceived(Encoding.ASCII.GetBytes("LPT\n\x1DIBDirect\n"));
             }
         }
     }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Xunit;
 
 namespace KPSettings.Tests
 {
@@ -75,6 +77,15 @@ namespace KPSettings.Tests
                 Thread.Sleep(20);
             }
             return Received;
+        }
+
+        /// <summary>
+        /// Asserts that exactly the parts, joined, have arrived.
+        /// </summary>
+        public void AssertReceived(params byte[][] parts)
+        {
+            byte[] expected = parts.SelectMany(part => part).ToArray();
+            Assert.Equal(expected, WaitFor(expected.Length));
         }
 
         public byte[] Received
