@@ -1,9 +1,10 @@
 /*
  * Stand-in for the Windows calls that Normevio's ParallelPort (kernel32) and DirectPrint
- * (winspool.drv) make; these machines have neither. It is not Windows: an LPT port and a
- * printer queue are each a TCP connection to the printer stand-in on 127.0.0.1, at the port
- * in PRINTER_STANDIN_PORT (9100 unless set). stubs/run and .ci/run build it into stubs/lib as
- * libkernel32.so and libwinspool.drv.so, the names under which Mono looks for the two DLLs.
+ * (winspool.drv) make; these machines have neither. It is not Windows: an LPT port and an
+ * installed printer (a CUPS queue) are each a TCP connection to the printer stand-in on
+ * 127.0.0.1, at the port in PRINTER_STANDIN_PORT (9100 unless set). stubs/run and .ci/run
+ * build it into stubs/lib as libkernel32.so and libwinspool.drv.so, the names under which Mono
+ * looks for the two DLLs.
  */
 #include <arpa/inet.h>
 #include <errno.h>
@@ -117,12 +118,22 @@ int CloseHandle(intptr_t file)
     return 1;
 }
 
-/* winspool.drv. A printer handle holds the connection of its current document. */
+/* winspool.drv. A printer opens when it is installed, that is a CUPS queue (libcups, the list
+   that PrinterSettings.InstalledPrinters shows under Mono). A printer handle holds the
+   connection of its current document. */
 typedef struct { char *doc_name, *output_file, *datatype; } DOC_INFO_1;
+typedef struct cups_dest_s cups_dest_t;
+cups_dest_t *cupsGetNamedDest(void *http, const char *name, const char *instance);
+void cupsFreeDests(int num_dests, cups_dest_t *dests);
 
 int OpenPrinterA(const char *name, intptr_t *printer, void *defaults)
 {
-    int *s = malloc(sizeof *s);
+    int *s;
+    cups_dest_t *dest = name ? cupsGetNamedDest(NULL, name, NULL) : NULL;
+    if (!dest)
+        return 0;
+    cupsFreeDests(1, dest);
+    s = malloc(sizeof *s);
     *s = -1;
     *printer = (intptr_t)s;
     return 1;

@@ -294,6 +294,8 @@ namespace KPSettings.Tests
                     {
                         direct.PrintLine("Direct");
                     }
+                    Assert.Equal(Message(MyPrinterError.SEND_DIRECT_ERROR),
+                        Assert.Throws<MyPrinterException>(() => new MyPOSPrinter("NO-SUCH-QUEUE").Send("x")).Message);
                 });
                 listener.AssertReceived(Encoding.ASCII.GetBytes("LPT\n\x1DIBDirect\n"));
             }
