@@ -143,6 +143,7 @@ namespace KPSettings
                 // sending. A missing or unreadable saved path leaves bmp unset and the preview
                 // empty.
                 bmp = logoFromFile.ToNonIndexed().ToMonochrome();
+                logoFromFile.Dispose();
                 pbLogo.BackgroundImage = bmp;
             }
             catch
@@ -203,6 +204,8 @@ namespace KPSettings
         {
             try
             {
+                // The object being replaced is released first, so its serial port is not left open.
+                printer.Dispose();
                 if (rbSerialPort.Checked)
                 {
                     cbPort.Enabled = true;
@@ -344,8 +347,9 @@ namespace KPSettings
             try
             {
                 // Drops stale bytes in the serial receive buffer so earlier output is not read as
-                // the reply to the queries below. The other links have no SerialPort.
-                if ((printer.CommunicationType) == MyPrinterCommunicationType.SerialPort)
+                // the reply to the queries below. The other links have no SerialPort, and a closed
+                // port has no buffer to drop.
+                if ((printer.CommunicationType) == MyPrinterCommunicationType.SerialPort && printer.SerialPort.IsOpen)
                 {
                     while (printer.SerialPort.BytesToRead > 0)
                     {
@@ -582,12 +586,12 @@ namespace KPSettings
 
         private void tbIPport_TextChanged(object sender, EventArgs e)
         {
-            decimal newPort = 0;
+            int newPort = 0;
             // Text that is not a number is replaced with "0". That raises this handler once more,
             // and the port becomes 0.
-            if (decimal.TryParse(tbIPport.Text, out newPort))
+            if (int.TryParse(tbIPport.Text, out newPort))
             {
-                printer.TcpPort = Convert.ToInt32(tbIPport.Text);
+                printer.TcpPort = newPort;
             }
             else
             {
@@ -609,7 +613,11 @@ namespace KPSettings
 
         private void cbBaud_SelectedIndexChanged(object sender, EventArgs e)
         {
-            printer.SerialPort.BaudRate = Convert.ToInt32(((ComboBox)sender).SelectedItem.ToString());
+            // Only the serial link has a port whose speed can follow.
+            if (printer.SerialPort != null)
+            {
+                printer.SerialPort.BaudRate = Convert.ToInt32(((ComboBox)sender).SelectedItem.ToString());
+            }
         }
 
         private void tbIP_TextChanged(object sender, EventArgs e)
@@ -686,7 +694,11 @@ namespace KPSettings
             OFD.Title = "Изберете файл за лого";
             if (OFD.ShowDialog() == DialogResult.OK)
             {
-                bmp = ((Bitmap)Image.FromFile(OFD.FileName)).ToNonIndexed().ToMonochrome();
+                // The file's image is released once converted, so the file is not kept locked.
+                using (Bitmap logoFromFile = (Bitmap)Image.FromFile(OFD.FileName))
+                {
+                    bmp = logoFromFile.ToNonIndexed().ToMonochrome();
+                }
                 pbLogo.BackgroundImage = bmp;
                 if (rb58.Checked)
                 {
@@ -817,7 +829,12 @@ namespace KPSettings
             }
             try
             {
-                Properties.Settings.Default.comSetting = cbPort.SelectedItem.ToString();
+                // With no port selected, for example on a machine without serial ports, the saved
+                // port is kept and the other settings are still saved.
+                if (cbPort.SelectedItem != null)
+                {
+                    Properties.Settings.Default.comSetting = cbPort.SelectedItem.ToString();
+                }
                 Properties.Settings.Default.baudSetting = Convert.ToInt32(cbBaud.SelectedItem.ToString());
                 Properties.Settings.Default.paperWidth58 = rb58.Checked;
                 Properties.Settings.Default.isGprinter = rbGprinter.Checked;
@@ -833,6 +850,11 @@ namespace KPSettings
 
         private void trGamma_Scroll(object sender, EventArgs e)
         {
+            // Without a logo there is nothing to adjust.
+            if (bmp == null)
+            {
+                return;
+            }
             System.Drawing.Bitmap b = new Bitmap(bmp.Width, bmp.Height);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b);
             
@@ -843,12 +865,22 @@ namespace KPSettings
             // Always draws from bmp, not from the current preview, so successive scrolls do not
             // compound.
             g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, logoAttrib);
+            // The preview drawn by the previous scroll is released; bmp itself stays.
+            Image previous = pbLogo.BackgroundImage;
             pbLogo.BackgroundImage = b;
+            if (previous != bmp)
+            {
+                previous.Dispose();
+            }
             g.Dispose();
         }
 
         private void trThreshold_Scroll(object sender, EventArgs e)
         {
+            if (bmp == null)
+            {
+                return;
+            }
             System.Drawing.Bitmap b = new Bitmap(bmp.Width, bmp.Height);
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b);
 
@@ -858,7 +890,13 @@ namespace KPSettings
             float Gamma = (float)trThreshold.Value / 10;
             logoAttrib.SetGamma(Gamma);
             g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, logoAttrib);
+            // The preview drawn by the previous scroll is released; bmp itself stays.
+            Image previous = pbLogo.BackgroundImage;
             pbLogo.BackgroundImage = b;
+            if (previous != bmp)
+            {
+                previous.Dispose();
+            }
             g.Dispose();
         }
 

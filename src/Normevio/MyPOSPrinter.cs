@@ -211,9 +211,11 @@ namespace Normevio
                         bytes[4] = (byte)i;
                         Send(bytes);
                         // The port speed is switched only after the command goes out at the old
-                        // speed. It only makes sense on the serial link, because SerialPort is
-                        // null for the other links.
-                        SerialPort.BaudRate = baud; 
+                        // speed. Only the serial link has a SerialPort; the others have none.
+                        if (SerialPort != null)
+                        {
+                            SerialPort.BaudRate = baud;
+                        }
                     }     
                 }
             }
@@ -394,8 +396,9 @@ namespace Normevio
                 temp.AddRange(header);
                 temp.AddRange(bytes);
                 Send(temp.ToArray());
-                // Prints and advances after each band before the next band is sent.
-                Print();
+                lineBitmap.Dispose();
+                // Prints and advances by the band's 24 dots before the next band is sent.
+                PrintAndFeed(step);
             }
         }
         public void PrintImageGS(System.Drawing.Image image)
@@ -454,6 +457,8 @@ namespace Normevio
                 throw new MyPrinterException(MyPrinterError.BAD_INPUT_DATA);
             }
             List<byte> temp = new List<byte>();
+            // FS q n defines n images, numbered from 1, and replaces every image stored before. The
+            // image is defined position times, so that image number position holds it.
             temp.AddRange(new byte[] { 0x1C, 0x71, (byte)position});
             Byte[] bytes = ((Bitmap)image).ToNonIndexed().ToMonochrome().ToKpByteArray();
             
@@ -467,9 +472,12 @@ namespace Normevio
                     (byte)((image.Height / 8) & 0xff), 
                     (byte)((image.Height / 8) >> 8) 
                 };
-            temp.AddRange(a);
-            temp.AddRange(b);
-            temp.AddRange(bytes);
+            for (int i = 0; i < position; i++)
+            {
+                temp.AddRange(a);
+                temp.AddRange(b);
+                temp.AddRange(bytes);
+            }
             Send(temp.ToArray());
         }
         public void PrintImageFromMemory()
@@ -546,10 +554,10 @@ namespace Normevio
             temp.Add(0x1D);
             temp.Add(0x6B);
             temp.Add((byte)type);
-            // The barcode data is encoded as ASCII regardless of the printer's Encoding. A 0x00
-            // byte terminates it, so the data itself must not contain a NUL character.
+            // The types 65 to 73 take the data's length in the byte after the type. The barcode
+            // data is encoded as ASCII regardless of the printer's Encoding.
+            temp.Add((byte)barcode.Length);
             temp.AddRange( Encoding.ASCII.GetBytes(barcode));
-            temp.Add(0x00);
             Send(temp.ToArray());
 
         }

@@ -172,9 +172,9 @@ namespace Normevio
 
         void InitSocket()
         {
-            // The old socket is closed before it is replaced. A connected socket is not left open
-            // when a fresh one is built after an error.
-            if (Socket != null && Socket.Connected)
+            // The old socket is closed before it is replaced, connected or not, so no socket is left
+            // open when a fresh one is built after an error.
+            if (Socket != null)
             {
                 Socket.Close();
             }
@@ -252,7 +252,7 @@ namespace Normevio
                                 Thread.Sleep(50);
                             }
 
-                        } while (Environment.TickCount < startTime2 + TimeoutRecieveSerialPort);
+                        } while (Environment.TickCount - startTime2 < TimeoutRecieveSerialPort);
                         LastAnswerByte = answerList.ToArray();
                         log_input(LastAnswerByte, LastAnswerByte.Length);
 
@@ -286,6 +286,15 @@ namespace Normevio
                 catch (Exception ex)
                 {
                     throw new MyPrinterException(MyPrinterError.SEND_SERIAL_ERROR, ex);
+                }
+                finally
+                {
+                    // A port opened for this call is closed again, also when writing or reading
+                    // failed.
+                    if (!keepPortOpen)
+                    {
+                        CloseSerialPort();
+                    }
                 }
             }
 
@@ -328,7 +337,7 @@ namespace Normevio
                                 Thread.Sleep(50);
                             }
 
-                        } while (Environment.TickCount < startTime2 + TimeoutRecieveEthernet);
+                        } while (Environment.TickCount - startTime2 < TimeoutRecieveEthernet);
                         LastAnswerByte = answerList.ToArray();
                         log_input(LastAnswerByte, LastAnswerByte.Length);
                         return LastAnswerByte;
@@ -364,7 +373,7 @@ namespace Normevio
                             catch 
                             {
                             }
-                        } while (Environment.TickCount < startTime + TimeoutRecieveParallel);
+                        } while (Environment.TickCount - startTime < TimeoutRecieveParallel);
                         LastAnswerByte = answerList.ToArray();
                         log_input(LastAnswerByte, LastAnswerByte.Length);
                         return LastAnswerByte;
@@ -485,10 +494,7 @@ namespace Normevio
             // Fields are nulled after closing, so calling Dispose twice is harmless.
             if (Socket != null)
             {
-                if (Socket.Connected)
-                {
-                    Socket.Close();
-                }
+                Socket.Close();
                 Socket = null;
             }
             if (SerialPort != null)

@@ -40,9 +40,16 @@ namespace KPSettings.Tests
 
         static void Click(MainForm form, params string[] buttons)
         {
-            foreach (string button in buttons)
+            // A message box that a click shows is closed, so that a test fails on what it checks
+            // instead of waiting for somebody to close it.
+            using (Timer closer = new Timer { Interval = 500 })
             {
-                Get<Button>(form, button).PerformClick();
+                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList().ForEach(open => open.Close());
+                closer.Start();
+                foreach (string button in buttons)
+                {
+                    Get<Button>(form, button).PerformClick();
+                }
             }
         }
 
@@ -131,6 +138,13 @@ namespace KPSettings.Tests
                 Assert.Equal("GPrinter", Get<TextBox>(form, "tbManifacturer").Text);
                 Assert.Equal("GP-5890", Get<TextBox>(form, "tbPrinterModel").Text);
                 Assert.True(Get<MyPOSPrinter>(form, "printer").IsGPrinter);
+
+                // A serial printer that opens its closed port for each question, as the one the
+                // window builds first, asks the printer stand-in.
+                typeof(MainForm).GetField("printer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new MyPOSPrinter("/dev/ttyS9", 9600));
+                Get<TextBox>(form, "tbPrinterModel").Text = "";
+                Click(form, "butTest");
+                Assert.Equal("GP-5890", Get<TextBox>(form, "tbPrinterModel").Text);
             }
         }
 
@@ -224,14 +238,27 @@ namespace KPSettings.Tests
                 Get<ComboBox>(form, "cbBcType").SelectedItem = BarcodeType.EAN8;
                 Get<TextBox>(form, "tbBc").Text = "1234567";
                 Click(form, "butSetBc", "butPrintBarcode");
-                listener.AssertReceived(new byte[] { 0x1D, 0x77, 3, 0x1D, 0x68, 100, 0x1D, 0x48, 1, 0x1D, 0x6B, 68 },
-                    Encoding.ASCII.GetBytes("1234567"), new byte[] { 0 });
+                listener.AssertReceived(new byte[] { 0x1D, 0x77, 3, 0x1D, 0x68, 100, 0x1D, 0x48, 1, 0x1D, 0x6B, 68, 7 },
+                    Encoding.ASCII.GetBytes("1234567"));
             }
+        }
+
+        static void MoveSlider(MainForm form, string slider)
+        {
+            typeof(MainForm).GetMethod(slider, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]
         public void Logo_IsPreviewedAdjustedStoredAndPrinted()
         {
+            // Before any logo the sliders have nothing to adjust.
+            using (MainForm form = Open())
+            {
+                MoveSlider(form, "trGamma_Scroll");
+                MoveSlider(form, "trThreshold_Scroll");
+                Assert.Null(Get<PictureBox>(form, "pbLogo").BackgroundImage);
+            }
+
             string logo = SaveKnownImage();
             using (MainForm form = Open(s => s.last58logoPath = logo))
             using (PrinterListener listener = UseLan(form))
@@ -244,15 +271,15 @@ namespace KPSettings.Tests
                 foreach (string slider in new[] { "trGamma_Scroll", "trThreshold_Scroll" })
                 {
                     Image before = preview.BackgroundImage;
-                    typeof(MainForm).GetMethod(slider, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    MoveSlider(form, slider);
                     Assert.NotSame(before, preview.BackgroundImage);
-                    Assert.Equal(before.Size, preview.BackgroundImage.Size);
+                    Assert.Equal(new Size(16, 24), preview.BackgroundImage.Size);
                 }
 
                 Click(form, "butSetLogo", "butPrintLogo", "butSetLogoNV", "butPrintLogoNV", "butPrintGraphics", "butPrintGraphicsGS");
                 listener.AssertReceived(new byte[] { 0x1D, 0x2A, 2, 3 }, KnownImage.Columns(), new byte[] { 0x1D, 0x2F, 0x30 },
                     new byte[] { 0x1C, 0x71, 1, 2, 0, 3, 0 }, KnownImage.Columns(), new byte[] { 0x1C, 0x70, 1, 0x30 },
-                    new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 0 },
+                    new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 24 },
                     new byte[] { 0x1D, 0x76, 0x30, 0, 2, 0, 24, 0 }, KnownImage.Raster());
             }
         }
@@ -315,7 +342,15 @@ namespace KPSettings.Tests
                 Assert.True(Get<RadioButton>(form, "rbOtherPosPrinter").Checked);
                 Assert.Equal("38400", Get<ComboBox>(form, "cbBaud").SelectedItem);
                 Assert.Equal("/dev/ttyS9", Settings.Default.comSetting);
+
+                // With no port selected the saved port stays and the rest is still saved.
+                Get<ComboBox>(form, "cbPort").SelectedIndex = -1;
+                Get<RadioButton>(form, "rb58").Checked = true;
+                form.Close();
             }
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.paperWidth58);
+            Assert.Equal("/dev/ttyS9", Settings.Default.comSetting);
             Settings.Default.Reset();
         }
     }

@@ -163,11 +163,13 @@ namespace KPSettings.Tests
                 printer.PrintImageGS(image);
                 printer.SetImageInMemory(image);
                 printer.SetImageInNvMemory(image, 1);
+                printer.SetImageInNvMemory(image, 2);
 
-                listener.AssertReceived(new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 0 },
+                listener.AssertReceived(new byte[] { 0x1B, 0x2A, 0x21, 16, 0 }, KnownImage.Columns(), new byte[] { 0x1B, 0x4A, 24 },
                     new byte[] { 0x1D, 0x76, 0x30, 0, 2, 0, 24, 0 }, KnownImage.Raster(),
                     new byte[] { 0x1D, 0x2A, 2, 3 }, KnownImage.Columns(),
-                    new byte[] { 0x1C, 0x71, 1, 2, 0, 3, 0 }, KnownImage.Columns());
+                    new byte[] { 0x1C, 0x71, 1, 2, 0, 3, 0 }, KnownImage.Columns(),
+                    new byte[] { 0x1C, 0x71, 2, 2, 0, 3, 0 }, KnownImage.Columns(), new byte[] { 2, 0, 3, 0 }, KnownImage.Columns());
 
                 // 2508 bytes, not a multiple of 8; a transparent image prints no dot.
                 listener.Clear();
@@ -221,8 +223,8 @@ namespace KPSettings.Tests
                 printer.SetBarcodeHeight(1);
                 printer.PrintBarcode(BarcodeType.EAN8, "1234567");
                 printer.PrintBarcode(BarcodeType.EAN13, "1234567890128");
-                listener.AssertReceived(new byte[] { 0x1B, 0x74, 255, 0x1D, 0x77, 7, 0x1D, 0x68, 1, 0x1D, 0x6B, 68 },
-                    Encoding.ASCII.GetBytes("1234567"), new byte[] { 0, 0x1D, 0x6B, 67 }, Encoding.ASCII.GetBytes("1234567890128"), new byte[] { 0 });
+                listener.AssertReceived(new byte[] { 0x1B, 0x74, 255, 0x1D, 0x77, 7, 0x1D, 0x68, 1, 0x1D, 0x6B, 68, 7 },
+                    Encoding.ASCII.GetBytes("1234567"), new byte[] { 0x1D, 0x6B, 67, 13 }, Encoding.ASCII.GetBytes("1234567890128"));
             }
         }
 
