@@ -37,7 +37,7 @@ namespace Normevio
         public static event LogEventHandler PortLog;
 
         IPAddress _ip = IPAddress.Parse("192.168.123.100");
-        int _tpcPort = 9100;
+        int _tcpPort = 9100;
         byte[] _lastanswerbyte = new byte[0];
         /// <summary>
         /// When false, every SendAndGetBytes call on the serial link opens the port before writing
@@ -143,11 +143,11 @@ namespace Normevio
         {
             get
             {
-                return _tpcPort;
+                return _tcpPort;
             }
             set
             {
-                _tpcPort = value;
+                _tcpPort = value;
             }
         }
         public byte[] LastAnswerByte
@@ -158,7 +158,6 @@ namespace Normevio
             }
             private set
             {
-                _lastanswerbyte = new byte[value.Length];
                 _lastanswerbyte = value;
             }
         }
@@ -236,7 +235,7 @@ namespace Normevio
                         // streaming therefore keeps the loop running, and the loop ends only after
                         // TimeoutRecieveSerialPort ms with no new bytes. With the default 1000, a
                         // reply always costs at least about one second.
-                        int startTime2 = Environment.TickCount;
+                        int lastDataTime = Environment.TickCount;
                         do
                         {
                             if (SerialPort.BytesToRead > 0)
@@ -244,7 +243,7 @@ namespace Normevio
                                 byte[] x = new byte[SerialPort.BytesToRead];
                                 SerialPort.Read(x, 0, x.Length);
                                 answerList.AddRange(x);
-                                startTime2 = Environment.TickCount;
+                                lastDataTime = Environment.TickCount;
                             }
                             else
                             {
@@ -252,7 +251,7 @@ namespace Normevio
                                 Thread.Sleep(50);
                             }
 
-                        } while (Environment.TickCount - startTime2 < TimeoutRecieveSerialPort);
+                        } while (Environment.TickCount - lastDataTime < TimeoutRecieveSerialPort);
                         LastAnswerByte = answerList.ToArray();
                         log_input(LastAnswerByte, LastAnswerByte.Length);
 
@@ -320,7 +319,7 @@ namespace Normevio
                     if (waitforanswer)
                     {
                         List<byte> answerList = new List<byte>();
-                        int startTime2 = Environment.TickCount;
+                        int lastDataTime = Environment.TickCount;
                         do
                         {
                             if (Socket.Available > 0)
@@ -330,14 +329,14 @@ namespace Normevio
                                 byte[] x = new byte[Socket.Available];
                                 Socket.Receive(x);
                                 answerList.AddRange(x);
-                                startTime2 = Environment.TickCount;
+                                lastDataTime = Environment.TickCount;
                             }
                             else
                             {
                                 Thread.Sleep(50);
                             }
 
-                        } while (Environment.TickCount - startTime2 < TimeoutRecieveEthernet);
+                        } while (Environment.TickCount - lastDataTime < TimeoutRecieveEthernet);
                         LastAnswerByte = answerList.ToArray();
                         log_input(LastAnswerByte, LastAnswerByte.Length);
                         return LastAnswerByte;
