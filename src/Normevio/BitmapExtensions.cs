@@ -65,7 +65,7 @@ namespace Normevio
         /// Raster layout of GS v 0: row by row from the top, each row from the left in bytes of 8
         /// dots, the left dot in the high bit.
         /// </summary>
-        public static byte[] ToKpByteArray2(this Bitmap bitmap)
+        public static byte[] ToKpRasterByteArray(this Bitmap bitmap)
         {
             int rowBytes = (bitmap.Width + 7) / 8;
             byte[] result = new byte[bitmap.Height * rowBytes];

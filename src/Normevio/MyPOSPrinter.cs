@@ -73,8 +73,8 @@ namespace Normevio
             : base (serialPort, keepSerialPortOpen)
         {
         }
-        public MyPOSPrinter(IPAddress address, int tcPport)
-            : base (address, tcPport )
+        public MyPOSPrinter(IPAddress address, int tcpPort)
+            : base (address, tcpPort )
         {
         }
         public MyPOSPrinter(LPT lptPort)
@@ -101,7 +101,7 @@ namespace Normevio
             {
                     case TextAlign.Right:
                         {
-                            text = text.PadLeft(TextLineWidth + 1).ToString();
+                            text = text.PadLeft(TextLineWidth + 1);
                             break;
                         }
                     
@@ -110,7 +110,7 @@ namespace Normevio
                             // Example: width 48 and "abc\n" (length 4) gives 4 + (49 - 4) / 2 =
                             // 26. That puts 22 spaces before the text.
                             int padLeft = text.Length + (TextLineWidth + 1 - text.Length) / 2;
-                            text = text.PadLeft(padLeft).ToString();
+                            text = text.PadLeft(padLeft);
                             break;
                         }
             
@@ -381,8 +381,8 @@ namespace Normevio
             for(int i = 0; i < image.Height/step; i++)
             {
                 Rectangle lineRect = new Rectangle(0, i * step, image.Width, step);
-                System.Drawing.Image lineBitmap = ((Bitmap)image).Clone(lineRect, image.PixelFormat);
-                byte[] bytes = ((Bitmap)lineBitmap).ToNonIndexed().ToMonochrome().ToKpByteArray();
+                Bitmap lineBitmap = ((Bitmap)image).Clone(lineRect, image.PixelFormat);
+                byte[] bytes = lineBitmap.ToNonIndexed().ToMonochrome().ToKpByteArray();
                 List<byte> temp = new List<byte>();
                 // Width in dots, split into low and high bytes. For example, 384 becomes 0x80,
                 // 0x01.
@@ -409,22 +409,22 @@ namespace Normevio
             }
             // Width/8 below assumes the width is a multiple of 8. Otherwise the byte count in the
             // header and the pixel data disagree.
-            Byte[] bytes = ((Bitmap)image).ToNonIndexed().ToMonochrome().ToKpByteArray2();
+            Byte[] bytes = ((Bitmap)image).ToNonIndexed().ToMonochrome().ToKpRasterByteArray();
             List<byte> temp = new List<byte>();
 
-            byte[] header1 =
+            byte[] widthBytes =
                  { 
                     (byte)((image.Width/8) & 0xff), 
                     (byte)((image.Width/8) >> 8) 
                 };
-             byte[] header2 =
+             byte[] heightBytes =
                  { 
                     (byte)((image.Height) & 0xff), 
                     (byte)((image.Height) >> 8) 
                 };
             temp.AddRange(new byte[] { 0x1D, 0x76, 48,0} );  //GS v 0 m xL xH yL yH
-            temp.AddRange(header1);
-            temp.AddRange(header2);
+            temp.AddRange(widthBytes);
+            temp.AddRange(heightBytes);
 
             temp.AddRange(bytes);
 
@@ -462,20 +462,20 @@ namespace Normevio
             temp.AddRange(new byte[] { 0x1C, 0x71, (byte)position});
             Byte[] bytes = ((Bitmap)image).ToNonIndexed().ToMonochrome().ToKpByteArray();
             
-            byte[] a =  
+            byte[] widthBytes =  
                  { 
                     (byte)((image.Width/8) & 0xff), 
                     (byte)((image.Width/8) >> 8) 
                 };
-            byte[] b =  
+            byte[] heightBytes =  
                  { 
                     (byte)((image.Height / 8) & 0xff), 
                     (byte)((image.Height / 8) >> 8) 
                 };
             for (int i = 0; i < position; i++)
             {
-                temp.AddRange(a);
-                temp.AddRange(b);
+                temp.AddRange(widthBytes);
+                temp.AddRange(heightBytes);
                 temp.AddRange(bytes);
             }
             Send(temp.ToArray());
