@@ -171,8 +171,8 @@ namespace KPSettings
             cbText.Items.Add("Над баркода");
             cbText.Items.Add("Под баркода");
             cbText.Items.Add("Над и под баркода");
-            // Index 2 selects "Под баркода", text below the barcode.
-            cbText.SelectedIndex = 2;
+            // The index is the BarcodeTextPosition: "Под баркода", text below the barcode.
+            cbText.SelectedIndex = (int)BarcodeTextPosition.Below;
 
             BarcodeType[] bcTypes = (BarcodeType[])Enum.GetValues(typeof(BarcodeType));
             foreach (BarcodeType bcType in bcTypes)
